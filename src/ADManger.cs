@@ -86,7 +86,7 @@ public class ADManger : MonoBehaviour
 	}
 	void OnLevelWasLoaded(){
 		if (banner1 == null) {
-			banner1 = GoogleMobileAd.CreateAdBanner(TextAnchor.LowerCenter,GADBannerSize.SMART_BANNER);
+			Init();
 		}
 	}
 

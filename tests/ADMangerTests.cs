@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -18,7 +17,7 @@ public class ADMangerTests {
 		Screen.height = 1920;
 	}
 
-	int Count(string line) { return Regex.Matches(log.ToString(), line).Count; }
+	int Count(string line) { return log.ToString().Split(line).Length - 1; }
 
 	[Fact]
 	public void InitOnline() {
@@ -63,7 +62,9 @@ public class ADMangerTests {
 		Application.internetReachability = NetworkReachability.NotReachable;
 		ADManger.inter.Init();
 		Assert.Equal(1, Count("Not Reachable"));
+		Application.LoadLevel(1);
 		Assert.Equal(0, ADManger.ADHight);
+		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		Application.LoadLevel(1);
 		Assert.Equal(60, ADManger.ADHight);
 	}
