@@ -37,9 +37,7 @@ public class ADManger : MonoBehaviour
 	public static string getAdmobBannerId
 	{
 		get{
-			string id = string.Empty;
-			id = androidBanner;
-			return id;
+			return androidBanner;
 		}
 	}
 	
